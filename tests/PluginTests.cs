@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using BepInEx;
 using BepInEx.Bootstrap;
@@ -80,6 +81,25 @@ public class PluginTests
         {
             Setting<bool>("zInspectorUseOverseerColors").Value = true;
             Setting<Color>("zInspector1").Value = new Color(1f, 0.8f, 0.3f);
+        }
+    }
+
+    [Fact]
+    public void MenuBuildsTheFiveTabsWithElementsBoundToTheSettings()
+    {
+        options.Initialize();
+        Assert.Equal(new[] { "Info", "Overseers Etc - E", "Overseers F - K", "Inspectors Etc - E", "Inspectors F - K" },
+            options.Tabs.Select(tab => tab.name));
+
+        var overseerA = (Configurable<int>)options.Tabs[1].items.OfType<OpDragger>().First().cfgEntry;
+        overseerA.Value = 42;
+        try
+        {
+            Assert.Equal(new Color(1f, 0.8f, 0.3f), OverseerColor(42));
+        }
+        finally
+        {
+            overseerA.Value = 1;
         }
     }
 }
