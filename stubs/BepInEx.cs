@@ -1,7 +1,6 @@
 // Plain stand-in for BepInEx, the game's plug-in loader, which no registry serves: the plug-in attribute,
 // its base class with a logger, and a loader that creates and enables the plug-ins of an assembly.
 using System;
-using System.Collections.Generic;
 using System.Reflection;
 using BepInEx.Logging;
 using UnityEngine;
@@ -13,13 +12,11 @@ namespace BepInEx
     {
         public string GUID { get; }
         public string Name { get; }
-        public string Version { get; }
 
         public BepInPlugin(string GUID, string Name, string Version)
         {
             this.GUID = GUID;
             this.Name = Name;
-            this.Version = Version;
         }
     }
 
@@ -54,18 +51,15 @@ namespace BepInEx.Bootstrap
     {
         /// <summary>Creates each [BepInPlugin] class of the assembly and enables it, as Unity does
         /// when the loader adds the plug-in's component.</summary>
-        public static List<BaseUnityPlugin> LoadPlugins(Assembly assembly)
+        public static void LoadPlugins(Assembly assembly)
         {
-            var plugins = new List<BaseUnityPlugin>();
             foreach (Type type in assembly.GetTypes())
             {
                 if (!typeof(BaseUnityPlugin).IsAssignableFrom(type) || type.GetCustomAttribute<BepInPlugin>() == null)
                     continue;
                 var plugin = (BaseUnityPlugin)Activator.CreateInstance(type);
                 type.GetMethod("OnEnable", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(plugin, null);
-                plugins.Add(plugin);
             }
-            return plugins;
         }
     }
 }

@@ -47,13 +47,11 @@ namespace Menu.Remix.MixedUI
 
     public class OpTab
     {
-        public readonly OptionInterface owner;
         public readonly string name;
         public readonly List<UIelement> items = new List<UIelement>();
 
         public OpTab(OptionInterface owner, string name = "")
         {
-            this.owner = owner;
             this.name = name;
         }
 
@@ -77,14 +75,9 @@ namespace Menu.Remix.MixedUI
 
     public class OpLabel : UIelement
     {
-        public string text;
-        public readonly bool bigText;
+        public readonly string text;
 
-        public OpLabel(float posX, float posY, string text = "", bool bigText = false) : base(new Vector2(posX, posY))
-        {
-            this.text = text;
-            this.bigText = bigText;
-        }
+        public OpLabel(float posX, float posY, string text = "", bool bigText = false) : base(new Vector2(posX, posY)) => this.text = text;
     }
 
     public class OpCheckBox : UIconfig
