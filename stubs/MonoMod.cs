@@ -28,36 +28,37 @@ namespace MonoMod.RuntimeDetour
 
         private static bool Prefix<TSelf, TResult>(TSelf __instance, ref TResult __result, MethodBase __originalMethod)
         {
-            if (runOriginal)
-            {
-                runOriginal = false;
+            if (RunsOriginal())
                 return true;
-            }
             Delegate to = hooks[__originalMethod];
-            Func<TSelf, TResult> orig = self =>
-            {
-                runOriginal = true;
-                return (TResult)__originalMethod.Invoke(self, null);
-            };
+            Func<TSelf, TResult> orig = self => (TResult)Original(__originalMethod, self);
             __result = (TResult)Call(to, orig, __instance);
             return false;
         }
 
         private static bool VoidPrefix<TSelf>(TSelf __instance, MethodBase __originalMethod)
         {
-            if (runOriginal)
-            {
-                runOriginal = false;
+            if (RunsOriginal())
                 return true;
-            }
             Delegate to = hooks[__originalMethod];
-            Action<TSelf> orig = self =>
-            {
-                runOriginal = true;
-                __originalMethod.Invoke(self, null);
-            };
+            Action<TSelf> orig = self => Original(__originalMethod, self);
             Call(to, orig, __instance);
             return false;
+        }
+
+        // True once after orig has called the patched method: the prefix then lets the original body run.
+        private static bool RunsOriginal()
+        {
+            bool run = runOriginal;
+            runOriginal = false;
+            return run;
+        }
+
+        // What orig does: calls the patched method again, flagged so that its original body runs.
+        private static object Original(MethodBase method, object self)
+        {
+            runOriginal = true;
+            return method.Invoke(self, null);
         }
 
         // Hands the hook its orig as the delegate type of its first parameter.
