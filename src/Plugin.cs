@@ -38,12 +38,12 @@ namespace OverseerColorCustomization
             // The getters are hooked with MonoMod Hook rather than On. events, using the delegate
             // types declared below, which must match the getter signature with self as the first
             // parameter.
-            var OverseerMainColorHook = new Hook(
+            new Hook(
                 typeof(OverseerGraphics).GetProperty("MainColor", BindingFlags.Instance | BindingFlags.Public).GetGetMethod(),
                 new Func<orig_OverseerMainColor, OverseerGraphics, UnityEngine.Color>(OverseerGraphics_MainColor_get));
 
             // The hook object is not kept in a field, so nothing here ever undoes the detour.
-            var InspectorOwneriteratorColor = new Hook(
+            new Hook(
                 typeof(Inspector).GetProperty("OwneriteratorColor", BindingFlags.Instance | BindingFlags.Public).GetGetMethod(),
                 new Func<orig_InspectorOwneriteratorColor, Inspector, UnityEngine.Color>(Inspector_OwneriteratorColor_get));
 
